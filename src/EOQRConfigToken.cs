@@ -75,7 +75,7 @@ namespace PaintDotNet.Effects
 			if ((controlPoints != 4) && (controlPoints != 8))
 				throw new ArgumentException(
 					String.Format(
-					"Invalid number of polygon control points: {0}." +
+					"Invalid number of polygon control points: {0}. " +
 					"This number must be 4 or 8.", controlPoints)
 					);
 
